@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class fightHardScript : MonoBehaviour
+{
+
+    float test;
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+        test = gameObject.GetComponent<Invector.v_AIController>().currentHealth;
+
+        // This check repeats every frame, so these calls are reissued for as long as health stays
+        // below 100.
+        if (test < 100)
+        {
+            GetComponent<Animator>().Play("IdleVariation-1");
+            GetComponent<ThirdPersonCharacter>().m_AnimSpeedMultiplier = 1.0f;
+            GetComponent<navmeshTarget>().enabled = false;
+            GetComponent<RaperDefaultAnim>().enabled = false;
+        }
+    }
+
+}
