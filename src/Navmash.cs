@@ -106,6 +106,7 @@ public class Navmash : MonoBehaviour
             GetComponent<NavMeshAgent>().enabled = false;
             // Stops Update, which ends the chase, the camera switch and the attacks.
             GetComponent<Navmash>().enabled = false;
+            StartCoroutine(Die());
         }
     }
     IEnumerator Die()

@@ -13,4 +13,8 @@ public class skipButtonEnable : MonoBehaviour {
 	void Update () {
 		
 	}
+
+	void skipEnable () {
+		skipButton.SetActive (true);
+	}
 }

@@ -1,0 +1,7 @@
+/// <summary>
+/// The running score, kept between scenes.
+/// </summary>
+public class scoreSaved {
+
+	public static int score;
+}
