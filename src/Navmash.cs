@@ -67,8 +67,8 @@ public class Navmash : MonoBehaviour
             GetComponent<NavMeshAgent>().enabled = false;
             CapitanAmricanAnim.SetTrigger("Punch");
         }
-        // Runs on every call, so the agent stays disabled only for the rest of this frame.
-        GetComponent<NavMeshAgent>().enabled = true;
+        else
+            GetComponent<NavMeshAgent>().enabled = true;
     }
     private void OnTriggerEnter(Collider other)
     {

@@ -26,9 +26,7 @@ public class PedestrianController : MonoBehaviour
 
     void UpdateSpeed(out float carSpeed)
     {
-        // Reports the world-space Z component of velocity, not the speed along the walker's
-        // facing.
-        carSpeed = body.velocity.z;
+        carSpeed = body.velocity.magnitude;
     }
 
     void OnAIUpdate(float steering, float brake, float throttle, bool isUpSideDown)

@@ -15,6 +15,7 @@ public class ShakeDemo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
     bool modValues;
     bool showList;
     CameraShakeInstance shake;
+    float shakeFadeEnd;
     public GameObject whooshSound;
     public GameObject jumperCharacter;
     public GameObject firstDestination;
@@ -314,10 +315,13 @@ public class ShakeDemo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
                 // Fade out the shake
                 shake.StartFadeOut(fadeOut);
                 shake = null;
+                // Every shake started before the release has faded out by then.
+                shakeFadeEnd = Time.time + fadeIn + fadeOut;
             }
             
-            // The bar and the charge reset on every idle frame, so each press starts from zero.
-            main_cam_shaker.GetComponent<CameraShaker>().enabled = false;
+            // The shaker runs until the shakes have faded; the bar and the charge reset on every
+            // idle frame, so each press starts from zero.
+            main_cam_shaker.GetComponent<CameraShaker>().enabled = Time.time < shakeFadeEnd;
             currentamount = 0;
             loadingbar1.GetComponent<Image>().fillAmount = 0;
             loadingBar2.GetComponent<Image>().fillAmount = 0;

@@ -17,8 +17,8 @@ using UnityEngine;
     void Start()
     {
 		
-		// Delayed load; a flag awarded before this runs adds to the pre-load score, then gets
-		// overwritten by the saved value.
+		// The saved score is read at once, so a flag awarded before the delayed load adds to it.
+		scoreSaved.score = PlayerPrefs.GetInt ("scoreSaved");
 		Invoke ("updateScore",0.5f);
 
     }

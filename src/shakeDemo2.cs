@@ -29,6 +29,7 @@ public class shakeDemo2 : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
     bool modValues;
     bool showList;
     private EZCameraShake.CameraShakeInstance shake;
+    private float shakeFadeEnd;
     public GameObject whooshSound;
     public GameObject jumperCharacter;
     public GameObject firstDestination;
@@ -387,10 +388,12 @@ public class shakeDemo2 : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
                     this.shake.DeleteOnInactive = true;
                     this.shake.StartFadeOut(this.fadeOut);
                     this.shake = null;
+                    // Every shake started before the release has faded out by then.
+                    this.shakeFadeEnd = Time.time + this.fadeIn + this.fadeOut;
                 }
-            // This runs on every frame the button is not held, so the shaker stays disabled and
-            // the bars stay empty between presses.
-            main_cam_shaker.GetComponent<EZCameraShake.CameraShaker>().enabled = false;
+            // This runs on every frame the button is not held, so the shaker stays disabled once
+            // the shakes have faded and the bars stay empty between presses.
+            main_cam_shaker.GetComponent<EZCameraShake.CameraShaker>().enabled = Time.time < this.shakeFadeEnd;
 
             // The charge resets every idle frame. Each hold therefore starts from 0 rather than
             // resuming a partial charge.

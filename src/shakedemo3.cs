@@ -17,6 +17,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
     bool showList;
     public GameObject bus;
     CameraShakeInstance shake;
+    float shakeFadeEnd;
     public GameObject RealCharacter;
 
     public GameObject thisCharacter;
@@ -414,8 +415,11 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
                 shake.StartFadeOut(fadeOut);
                 shake = null;
 
+                // Every shake started before the release has faded out by then.
+                shakeFadeEnd = Time.time + fadeIn + fadeOut;
             }
-            main_cam_shaker.GetComponent<CameraShaker>().enabled = false;
+            // The shaker runs until the shakes have faded.
+            main_cam_shaker.GetComponent<CameraShaker>().enabled = Time.time < shakeFadeEnd;
           
             // Runs every frame while not held, so every new press starts charging from an empty
             // bar.

@@ -43,6 +43,9 @@ public class ChargeJumpTests : SceneTest
         Assert.Equal(1, demo.eyes.color.a);
         Assert.Equal(-1, demo.pent.renderQueue);
         Assert.False(demo.hand.IsKeywordEnabled("_ALPHABLEND_ON"));
+        Host.Run(0.2f);
+        Assert.Equal(rest, camera.transform.position);
+        Assert.False(camera.GetComponent<CameraShaker>().enabled);
     }
 
     [Fact]
@@ -108,6 +111,8 @@ public class ChargeJumpTests : SceneTest
         Host.Run(1);
         Assert.Equal(1, demo.tyre1.color.a);
         Assert.Equal(-1, demo.bodybus.renderQueue);
+        Host.Run(1.2f);
+        Assert.Equal(Vector3.zero, demo.main_cam_shaker.transform.position);
     }
 
     [Fact]
@@ -125,6 +130,8 @@ public class ChargeJumpTests : SceneTest
         Assert.True(demo.bus.activeSelf);
         Assert.False(demo.thisCharacter.activeSelf);
         Assert.Equal(2, PlayerPrefs.GetInt("save"));
+        Host.Run(2.2f);
+        Assert.Equal(Vector3.zero, demo.main_cam_shaker.transform.position);
     }
 
     [Fact]

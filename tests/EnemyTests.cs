@@ -37,7 +37,11 @@ public class EnemyTests : SceneTest
         Assert.True(anim.GetBool("Run"));
         Host.Run(2);
         Assert.True(anim.GetBool("Punch"));
-        Assert.True(agent.enabled);
+        Assert.False(agent.enabled);
+        Vector3 standing = enemy.transform.position;
+        player.transform.position = standing + new Vector3(0.5f, 0, 0);
+        Host.Run(0.5f);
+        Assert.Equal(standing, enemy.transform.position);
 
         Collider fist = Tagged("EnemyWeapn");
         enemy.SendMessage("OnTriggerEnter", fist);

@@ -81,6 +81,9 @@ public class WorldTests : SceneTest
         body.velocity = new Vector3(0, 0, 4);
         Host.Run(0.02f);
         Assert.Equal(0, animator.GetFloat("Speed"));
+        body.velocity = new Vector3(4, 0, 0);
+        Host.Run(0.02f);
+        Assert.Equal(0, animator.GetFloat("Speed"));
     }
 
     [Fact]

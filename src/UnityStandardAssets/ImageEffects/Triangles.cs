@@ -57,6 +57,7 @@ namespace UnityStandardAssets.ImageEffects
 			currentTris = totalTris;
 			// For example, 640x480 gives 307200 triangles / 21666, which rounds up to 15 meshes.
 			int meshCount = Mathf.CeilToInt(((1.0f) * totalTris) / ((1.0f) * maxTris));
+			Cleanup ();
 			meshes = new Mesh[meshCount];
 			int i = 0; 
 			int mi = 0;
