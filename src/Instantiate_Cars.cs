@@ -14,7 +14,7 @@ public class Instantiate_Cars : MonoBehaviour
     {
         firstCar = 1;
         // Random.Range with ints excludes the upper bound, so 3 makes each roll 1 or 2.
-        Secondcar = 2 + 1;
+        Secondcar = 3;
         Invoke("create",0.1f);
 		
     }

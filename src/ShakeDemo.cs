@@ -334,8 +334,6 @@ public class ShakeDemo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         // Standard shader _Mode 2 is its Fade mode. Blend and ZWrite are set by hand because
         // changing _Mode from script does not rebuild these settings. Queue 3000 draws the parts
         // with the transparent geometry so alpha fading shows.
-        Material mat = new Material(Shader.Find("Standard"));
-
         body.SetFloat("_Mode", 2f);
         body.SetInt("_SrcBlend", (int)UnityEngine.Rendering.BlendMode.SrcAlpha);
         body.SetInt("_DstBlend", (int)UnityEngine.Rendering.BlendMode.OneMinusSrcAlpha);

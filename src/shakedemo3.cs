@@ -436,7 +436,6 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
     /// </summary>
     public void OnPointerDown(PointerEventData eventdata)
     {
-        Material opaqueMaterialShader4 = new Material(Shader.Find("Standard"));
         // Mode 2 with SrcAlpha and OneMinusSrcAlpha blending and no depth writes is the Standard
         // shader Fade setup; without it, lowering alpha has no visible effect.
         body.SetFloat("_Mode", 2);
