@@ -11,7 +11,7 @@ using UnityEngine.EventSystems;
 /// </summary>
 public class ShakeDemo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 {
-    bool test;
+    bool charging;
     bool modValues;
     bool showList;
     CameraShakeInstance shake;
@@ -36,7 +36,7 @@ public class ShakeDemo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
     public float speed;
     bool check;
     public GameObject powerBtnSound;
-    int optimizer;
+    int restoringAlpha;
 
     public Material body;
     public Material feet;
@@ -105,7 +105,7 @@ public class ShakeDemo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 
     private void LateUpdate()
     {
-        if (test == true)
+        if (charging == true)
         {
             main_cam_shaker.GetComponent<CameraShaker>().enabled = true;
             // At 0.21 per second a part goes from alpha 1 to 0 in about 4.8 s of holding.
@@ -180,9 +180,9 @@ public class ShakeDemo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         }
         else
         {
-            // optimizer is 1 only between a release and the end of the restore fade. At 1 per
+            // restoringAlpha is 1 only between a release and the end of the restore fade. At 1 per
             // second, a part that faded for 2 s (alpha about 0.58) is back in about 0.42 s.
-            if (optimizer == 1)
+            if (restoringAlpha == 1)
             {
                 color.a += Time.deltaTime * 1f;
                 feetcolor.a += Time.deltaTime * 1f;
@@ -299,9 +299,9 @@ public class ShakeDemo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
                     feet.color = feetcolor;
                     body.color = color;
                     
-                    // Clearing optimizer ends the restore, so the opaque switch runs once per
+                    // Clearing restoringAlpha ends the restore, so the opaque switch runs once per
                     // release and not every frame.
-                    optimizer = 0;
+                    restoringAlpha = 0;
                 }
                 
             }
@@ -410,7 +410,7 @@ public class ShakeDemo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 
         jumper.Play("power");
 
-        test = true;
+        charging = true;
         // Reset to 1 because the previous release zeroed magn and rough.
         magn = 1;
         rough = 1;
@@ -527,11 +527,11 @@ public class ShakeDemo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         // Must come before the whooshOff Invoke below, or it would cancel it along with the
         // pending shake steps.
         CancelInvoke();
-        test = false;
+        charging = false;
         magn = 0;
         rough = 0;
         powerBtnSound.SetActive(false);
-        optimizer = 1;
+        restoringAlpha = 1;
         // Cleared for every branch, so a leftover random jump cannot fire on the next release.
         PlayerPrefs.DeleteKey("jump");
         // Deactivating after one second lets the next SetActive(true) enable the sound object

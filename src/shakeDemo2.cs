@@ -25,7 +25,7 @@ public class shakeDemo2 : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
 
     public GameObject bus;
 
-    bool test;
+    bool charging;
     bool modValues;
     bool showList;
     private EZCameraShake.CameraShakeInstance shake;
@@ -56,7 +56,7 @@ public class shakeDemo2 : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
     /// <summary>
     /// The fade-in runs only while this value is 1, from a release until every alpha is back at 1.
     /// </summary>
-    int optimizer;
+    int restoringAlpha;
     public Material body, feet, shoes, head,eyes,hand,pent,cap;
     public Material bodybus,tyre1,tyre2,tyre3,tyre4;
     private Color color,feetcolor,shoescolor,headcolor,eyecolor,handcolor,pentcolor,capcolor;
@@ -119,7 +119,7 @@ public class shakeDemo2 : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
     /// after other updates in the same frame.
     /// </summary>
     void LateUpdate(){
-        if(test == true){
+        if(charging == true){
             main_cam_shaker.GetComponent<EZCameraShake.CameraShaker>().enabled = true;
             // Alpha drops 0.1 per second of hold, so a fully opaque part reaches 0 after about 10
             // s. The value is not clamped here, so a longer hold pushes it below 0. The fade-in
@@ -184,7 +184,7 @@ public class shakeDemo2 : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
         else{
             // The fade-in runs only after a release. Once it finishes, this branch stops touching
             // the materials, and they keep their opaque settings until the next press.
-            if(optimizer == 1){
+            if(restoringAlpha == 1){
                 // Fading in at 1 per second is ten times faster than the 0.1 per second fade-out.
                 // For example, an alpha left at 0.4 is back to 1 after about 0.6 s.
                 color.a+=Time.deltaTime*1;
@@ -375,7 +375,7 @@ public class shakeDemo2 : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
                     tyre4.color = tyre4color;
                     // Clearing the flag ends the fade-in, so later frames skip the material work
                     // above.
-                    optimizer = 0;
+                    restoringAlpha = 0;
 
                     }
                 }
@@ -517,8 +517,8 @@ public class shakeDemo2 : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
         main_cam_shaker.GetComponent<MotionBlur>().enabled = true;
         
             jumper.Play("powerBus");
-            // Setting test hands the fade-out, camera shake and bar filling to LateUpdate.
-            test = true;
+            // Setting charging hands the fade-out, camera shake and bar filling to LateUpdate.
+            charging = true;
             
             magn = 1f;
 		rough = 1f;
@@ -635,13 +635,13 @@ public class shakeDemo2 : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
         // shake steps. It also cancels any whooshOff still waiting from an earlier release, so
         // whooshOff is scheduled again after this call.
         CancelInvoke();
-        test = false;
+        charging = false;
         magn = 0;
 		rough = 0;
         powerBtnSound.SetActive(false);
         // Setting this flag hands control to the fade-in branch of LateUpdate. That branch clears
         // it once every alpha is back at 1.
-        optimizer = 1;
+        restoringAlpha = 1;
         // The key is cleared on every release, not only on a hit, so a charge that never reached
         // 75 leaves nothing behind.
         PlayerPrefs.DeleteKey("jump");

@@ -12,7 +12,7 @@ using EZCameraShake;
 /// </summary>
 public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 {
-    bool test;
+    bool charging;
     bool modValues;
     bool showList;
     public GameObject bus;
@@ -66,7 +66,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
     /// Set to 1 on release to run the fade-back-in in LateUpdate, then cleared to 0 once every
     /// material is opaque again.
     /// </summary>
-    int optimizer;
+    int restoringAlpha;
 
     public Material body;
     public Material feet;
@@ -158,7 +158,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
     /// </summary>
     void LateUpdate()
     {
-        if (test == true)
+        if (charging == true)
         {
             main_cam_shaker.GetComponent<CameraShaker>().enabled = true;
             // Alpha drops by 0.1 per second, so a fully opaque material takes 10 seconds of
@@ -229,7 +229,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         else
         {
             // Fades back in at 1 alpha per second, ten times faster than the fade out.
-            if (optimizer == 1)
+            if (restoringAlpha == 1)
             {
                 color.a += Time.deltaTime * 1f;
                 feetcolor.a += Time.deltaTime * 1f;
@@ -403,7 +403,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
                     tyre2.color = tyre2color;
                     tyre3.color = tyre3Color;
                     tyre4.color = tyre4color;
-                    optimizer = 0;
+                    restoringAlpha = 0;
                 }
             }
 
@@ -561,7 +561,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 
        
         jumper.Play("fly");
-        test = true;
+        charging = true;
 
         magn = 1;
         rough = 1;
@@ -701,12 +701,12 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         // Stops every pending Invoke on this component, including the remaining shake steps and
         // any earlier whooshOff, which is why whooshOff is scheduled again below.
         CancelInvoke();
-        test = false;
+        charging = false;
         magn = 0 ;
         rough = 0;
         powerBtnSound.SetActive(false);
-        // Starts the fade back in; LateUpdate now takes its released branch because test is false.
-        optimizer = 1;
+        // Starts the fade back in; LateUpdate now takes its released branch, as charging is false.
+        restoringAlpha = 1;
         // Cleared so a later press cannot inherit a stale value of 2.
         PlayerPrefs.DeleteKey("jump");
         Invoke("whooshOff", 1f);
