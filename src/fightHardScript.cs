@@ -3,7 +3,7 @@ using UnityEngine;
 public class fightHardScript : MonoBehaviour
 {
 
-    float test;
+    float health;
 
     // Use this for initialization
     void Start()
@@ -15,11 +15,11 @@ public class fightHardScript : MonoBehaviour
     void Update()
     {
 
-        test = gameObject.GetComponent<Invector.v_AIController>().currentHealth;
+        health = gameObject.GetComponent<Invector.v_AIController>().currentHealth;
 
         // This check repeats every frame, so these calls are reissued for as long as health stays
         // below 100.
-        if (test < 100)
+        if (health < 100)
         {
             GetComponent<Animator>().Play("IdleVariation-1");
             GetComponent<ThirdPersonCharacter>().m_AnimSpeedMultiplier = 1.0f;

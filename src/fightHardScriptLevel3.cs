@@ -4,7 +4,7 @@ public class fightHardScriptLevel3 : MonoBehaviour
 {
 
 
-    float test;
+    float health;
 
     // Use this for initialization
     void Start()
@@ -15,11 +15,11 @@ public class fightHardScriptLevel3 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        test = gameObject.GetComponent<Invector.v_AIController>().currentHealth;
+        health = gameObject.GetComponent<Invector.v_AIController>().currentHealth;
 
         // Runs every frame once health is under 100, disabling navmeshTarget and RaperDefaultAnim
         // each time.
-        if (test < 100)
+        if (health < 100)
         {
             GetComponent<Animator>().Play("IdleVariation-1");
             GetComponent<ThirdPersonCharacter>().m_AnimSpeedMultiplier = 1.0f;

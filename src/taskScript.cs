@@ -25,7 +25,7 @@ public class taskScript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Re-read every frame, so test() sees the level that was saved most recently.
+		// Re-read every frame, so showTaskPanel() sees the level that was saved most recently.
 		getlevel = PlayerPrefs.GetString ("saveLevel");
 
 	}
@@ -41,7 +41,7 @@ public class taskScript : MonoBehaviour {
 			fadeInOutPanel.SetActive(true);
 			// The 1.2 s delay lets the fade panel cover the screen before the camera and panels
 			// switch.
-			Invoke("test",1.2f);
+			Invoke("showTaskPanel",1.2f);
 		}
 	}
 
@@ -49,7 +49,7 @@ public class taskScript : MonoBehaviour {
 	/// taskPanel is the default. Each matching level check below hides it and shows that level's
 	/// own panel instead.
 	/// </summary>
-	void test(){
+	void showTaskPanel(){
 		taskCamera.SetActive (true);
 		taskpanel2.SetActive (false);
 		taskpanel3.SetActive (false);

@@ -3,7 +3,7 @@ using UnityEngine;
 public class tutorialOff : MonoBehaviour {
 
 	public GameObject tuts;
-	private int test;
+	private int first;
 
 	// Use this for initialization
 	void Start () {
@@ -16,11 +16,11 @@ public class tutorialOff : MonoBehaviour {
 	}
 
 	void tutsOn(){
-		test = PlayerPrefs.GetInt ("first");
-		Debug.Log (test);
+		first = PlayerPrefs.GetInt ("first");
+		Debug.Log (first);
 		// A missing "first" key reads as 0. Storing 2 keeps the tutorial from showing on later
 		// runs.
-		if (test == 0) {
+		if (first == 0) {
 			tuts.SetActive (true);
 			PlayerPrefs.SetInt("first", 2);
 			// The tutorial hides itself 4 s after appearing.
