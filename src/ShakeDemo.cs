@@ -441,13 +441,13 @@ public class ShakeDemo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 
     public void OnPointerUp(PointerEventData eventdata)
     {
-        int destinationTest = PlayerPrefs.GetInt("jump");
+        int jump = PlayerPrefs.GetInt("jump");
         int destination = PlayerPrefs.GetInt("destination");
-        int test1 = PlayerPrefs.GetInt("destination1");
+        int destination1 = PlayerPrefs.GetInt("destination1");
         // Checked in priority order: a random jump, then the ninth destination via "destination",
         // then via "destination1". A release below 75 writes no keys, so only values left from an
         // earlier hold can move the character.
-        if (destinationTest == 2)
+        if (jump == 2)
         {
             // The int overload excludes the upper bound, so indx is 1 to 8 and one of the eight
             // branches always matches.
@@ -510,7 +510,7 @@ public class ShakeDemo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
             whooshSound.SetActive(true);
             PlayerPrefs.DeleteKey("destination");
         }
-        else if (test1 == 4)
+        else if (destination1 == 4)
         {
             jumperCharacter.transform.position = ninthdes.transform.position;
             whooshSound.SetActive(true);

@@ -556,9 +556,9 @@ public class shakeDemo2 : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
     public void OnPointerUp(PointerEventData eventdata){
         // The key is read before it is deleted below. If nothing was stored, GetInt returns 0 and
         // the hit branch is skipped.
-        int p = PlayerPrefs.GetInt("jump");
+        int jump = PlayerPrefs.GetInt("jump");
         
-        if(p == 2){
+        if(jump == 2){
             // The int overload of Random.Range excludes its upper bound, so numberRange falls in
             // 1..7. Every branch below does the same thing, whichever value comes up.
             int numberRange = Random.Range(1,8);
@@ -660,106 +660,106 @@ public class shakeDemo2 : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
     // Each ShakeOnce adds a one-off shake on top of the sustained one. It uses fadeIn and fadeOut,
     // so overlapping steps blend together. Magnitude and roughness rise from 1.4/4 here to 5.9/20
     // in test15.
-    var shake = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-		shake.PositionInfluence = posInf;
-		shake.RotationInfluence = rotInf;
+    var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+		shakeInstance.PositionInfluence = posInf;
+		shakeInstance.RotationInfluence = rotInf;
     }
     void test2(){
         magn = 1.6f;
 		rough = 5f;
-    var shake = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-		shake.PositionInfluence = posInf;
-		shake.RotationInfluence = rotInf;
+    var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+		shakeInstance.PositionInfluence = posInf;
+		shakeInstance.RotationInfluence = rotInf;
     }    
     void test3(){
         magn = 1.7f;
 		rough = 7f;
-    var shake = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-		shake.PositionInfluence = posInf;
-		shake.RotationInfluence = rotInf;
+    var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+		shakeInstance.PositionInfluence = posInf;
+		shakeInstance.RotationInfluence = rotInf;
     }    
     void test4(){
         magn = 1.9f;
 		rough = 8f;
-    var shake = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-		shake.PositionInfluence = posInf;
-		shake.RotationInfluence = rotInf;
+    var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+		shakeInstance.PositionInfluence = posInf;
+		shakeInstance.RotationInfluence = rotInf;
     }
     void test5(){
         magn = 2.1f;
 		rough = 10f;
-    var shake = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-		shake.PositionInfluence = posInf;
-		shake.RotationInfluence = rotInf;
+    var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+		shakeInstance.PositionInfluence = posInf;
+		shakeInstance.RotationInfluence = rotInf;
     }
     void test6(){
         magn = 2.6f;
 		rough = 11f;
-    var shake = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-		shake.PositionInfluence = posInf;
-		shake.RotationInfluence = rotInf;
+    var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+		shakeInstance.PositionInfluence = posInf;
+		shakeInstance.RotationInfluence = rotInf;
     }
     void test7(){
         magn = 3.1f;
 		rough = 12f;
-    var shake = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-		shake.PositionInfluence = posInf;
-		shake.RotationInfluence = rotInf;
+    var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+		shakeInstance.PositionInfluence = posInf;
+		shakeInstance.RotationInfluence = rotInf;
     }
     void test8(){
         magn = 3.5f;
 		rough = 13f;
-    var shake = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-		shake.PositionInfluence = posInf;
-		shake.RotationInfluence = rotInf;
+    var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+		shakeInstance.PositionInfluence = posInf;
+		shakeInstance.RotationInfluence = rotInf;
     }
     void test9(){
         magn = 3.9f;
 		rough = 14f;
-    var shake = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-		shake.PositionInfluence = posInf;
-		shake.RotationInfluence = rotInf;
+    var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+		shakeInstance.PositionInfluence = posInf;
+		shakeInstance.RotationInfluence = rotInf;
     }
     void test10(){
         magn = 4f;
 		rough = 15f;
-    var shake = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-		shake.PositionInfluence = posInf;
-		shake.RotationInfluence = rotInf;
+    var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+		shakeInstance.PositionInfluence = posInf;
+		shakeInstance.RotationInfluence = rotInf;
     }
     void test11(){
         magn = 4.4f;
 		rough = 15f;
-    var shake = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-		shake.PositionInfluence = posInf;
-		shake.RotationInfluence = rotInf;
+    var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+		shakeInstance.PositionInfluence = posInf;
+		shakeInstance.RotationInfluence = rotInf;
     }
     void test12(){
         magn = 4.9f;
 		rough = 16f;
-    var shake = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-		shake.PositionInfluence = posInf;
-		shake.RotationInfluence = rotInf;
+    var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+		shakeInstance.PositionInfluence = posInf;
+		shakeInstance.RotationInfluence = rotInf;
     }
     void test13(){
         magn = 5f;
 		rough = 17f;
-    var shake = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-		shake.PositionInfluence = posInf;
-		shake.RotationInfluence = rotInf;
+    var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+		shakeInstance.PositionInfluence = posInf;
+		shakeInstance.RotationInfluence = rotInf;
     }
     void test14(){
         magn = 5.5f;
 		rough = 18f;
-    var shake = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-		shake.PositionInfluence = posInf;
-		shake.RotationInfluence = rotInf;
+    var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+		shakeInstance.PositionInfluence = posInf;
+		shakeInstance.RotationInfluence = rotInf;
     }
     void test15(){
         magn = 5.9f;
 		rough = 20f;
-    var shake = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-		shake.PositionInfluence = posInf;
-		shake.RotationInfluence = rotInf;
+    var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+		shakeInstance.PositionInfluence = posInf;
+		shakeInstance.RotationInfluence = rotInf;
     }
 }

@@ -602,9 +602,9 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 
         // GetInt returns 0 when the key is absent, so a release with no stored value counts as
         // outside the window.
-        int k = PlayerPrefs.GetInt("jump");
+        int jump = PlayerPrefs.GetInt("jump");
 
-        if (k == 2)
+        if (jump == 2)
         {
             // The integer overload of Range excludes its upper bound, so this yields 1 through 7.
             int i = UnityEngine.Random.Range(1, 8);
@@ -733,120 +733,120 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         rough = 4;
         // The shake influences are set after the call returns, so posInf and rotInf apply to this
         // shake and not to the sustained one.
-        CameraShakeInstance test = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-        test.PositionInfluence = posInf;
-        test.RotationInfluence = rotInf;
+        CameraShakeInstance shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+        shakeInstance.PositionInfluence = posInf;
+        shakeInstance.RotationInfluence = rotInf;
     }
     void test2()
     {
         magn = 1.6f;
         rough = 5;
-        CameraShakeInstance test = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-        test.PositionInfluence = posInf;
-        test.RotationInfluence = rotInf;
+        CameraShakeInstance shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+        shakeInstance.PositionInfluence = posInf;
+        shakeInstance.RotationInfluence = rotInf;
     }
     void test3()
     {
         magn = 1.7f;
         rough = 7;
-        CameraShakeInstance test = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-        test.PositionInfluence = posInf;
-        test.RotationInfluence = rotInf;
+        CameraShakeInstance shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+        shakeInstance.PositionInfluence = posInf;
+        shakeInstance.RotationInfluence = rotInf;
     }
     void test4()
     {
         magn = 1.9f;
         rough = 8;
-        CameraShakeInstance test = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-        test.PositionInfluence = posInf;
-        test.RotationInfluence = rotInf;
+        CameraShakeInstance shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+        shakeInstance.PositionInfluence = posInf;
+        shakeInstance.RotationInfluence = rotInf;
     }
     void test5()
     {
         magn = 2.1f;
         rough = 10;
-        CameraShakeInstance test = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-        test.PositionInfluence = posInf;
-        test.RotationInfluence = rotInf;
+        CameraShakeInstance shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+        shakeInstance.PositionInfluence = posInf;
+        shakeInstance.RotationInfluence = rotInf;
     }
     void test6()
     {
         magn = 2.6f;
         rough = 11;
-        CameraShakeInstance test = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-        test.PositionInfluence = posInf;
-        test.RotationInfluence = rotInf;
+        CameraShakeInstance shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+        shakeInstance.PositionInfluence = posInf;
+        shakeInstance.RotationInfluence = rotInf;
     }
     void test7()
     {
         magn = 3.1f;
         rough = 12;
-        CameraShakeInstance test = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-        test.PositionInfluence = posInf;
-        test.RotationInfluence = rotInf;
+        CameraShakeInstance shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+        shakeInstance.PositionInfluence = posInf;
+        shakeInstance.RotationInfluence = rotInf;
     }
     void test8()
     {
         magn = 3.5f;
         rough = 13;
-        CameraShakeInstance test = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-        test.PositionInfluence = posInf;
-        test.RotationInfluence = rotInf;
+        CameraShakeInstance shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+        shakeInstance.PositionInfluence = posInf;
+        shakeInstance.RotationInfluence = rotInf;
     }
     void test9()
     {
         magn = 3.9f;
         rough = 14;
-        CameraShakeInstance test = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-        test.PositionInfluence = posInf;
-        test.RotationInfluence = rotInf;
+        CameraShakeInstance shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+        shakeInstance.PositionInfluence = posInf;
+        shakeInstance.RotationInfluence = rotInf;
     }
     void test10()
     {
         magn = 4;
         rough = 15;
-        CameraShakeInstance test = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-        test.PositionInfluence = posInf;
-        test.RotationInfluence = rotInf;
+        CameraShakeInstance shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+        shakeInstance.PositionInfluence = posInf;
+        shakeInstance.RotationInfluence = rotInf;
     }
     void test11()
     {
         magn = 4.4f;
         rough = 15;
-        CameraShakeInstance test = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-        test.PositionInfluence = posInf;
-        test.RotationInfluence = rotInf;
+        CameraShakeInstance shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+        shakeInstance.PositionInfluence = posInf;
+        shakeInstance.RotationInfluence = rotInf;
     }
     void test12()
     {
         magn = 4.9f;
         rough = 16;
-        CameraShakeInstance test = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-        test.PositionInfluence = posInf;
-        test.RotationInfluence = rotInf;
+        CameraShakeInstance shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+        shakeInstance.PositionInfluence = posInf;
+        shakeInstance.RotationInfluence = rotInf;
     }
     void test13()
     {
         magn = 5f;
         rough = 17;
-        CameraShakeInstance test = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-        test.PositionInfluence = posInf;
-        test.RotationInfluence = rotInf;
+        CameraShakeInstance shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+        shakeInstance.PositionInfluence = posInf;
+        shakeInstance.RotationInfluence = rotInf;
     }
     void test14()
     {
         magn = 5.5f;
         rough = 18;
-        CameraShakeInstance test = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-        test.PositionInfluence = posInf;
-        test.RotationInfluence = rotInf;
+        CameraShakeInstance shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+        shakeInstance.PositionInfluence = posInf;
+        shakeInstance.RotationInfluence = rotInf;
     }
     void test15()
     {
         magn = 5.9f;
         rough = 20;
-        CameraShakeInstance test = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
-        test.PositionInfluence = posInf;
-        test.RotationInfluence = rotInf;
+        CameraShakeInstance shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
+        shakeInstance.PositionInfluence = posInf;
+        shakeInstance.RotationInfluence = rotInf;
     }
 }
