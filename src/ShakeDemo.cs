@@ -422,21 +422,21 @@ public class ShakeDemo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         // Fifteen extra one-off shakes ramp up every half second from 0.5 s to 8 s. Each stage is
         // stronger and rougher than the last, from 1.4/4 up to 5.9/20. Letting go cancels the ones
         // not yet fired.
-        Invoke("test1", 0.5f);
-        Invoke("test2", 1.5f);
-        Invoke("test3", 2);
-        Invoke("test4", 2.5f);
-        Invoke("test5", 3);
-        Invoke("test6", 3.5f);
-        Invoke("test7", 4);
-        Invoke("test8", 4.5f);
-        Invoke("test9", 5);
-        Invoke("test10", 5.5f);
-        Invoke("test11", 6);
-        Invoke("test12", 6.5f);
-        Invoke("test13", 7);
-        Invoke("test14", 7.5f);
-        Invoke("test15", 8);
+        Invoke("shakeStep1", 0.5f);
+        Invoke("shakeStep2", 1.5f);
+        Invoke("shakeStep3", 2);
+        Invoke("shakeStep4", 2.5f);
+        Invoke("shakeStep5", 3);
+        Invoke("shakeStep6", 3.5f);
+        Invoke("shakeStep7", 4);
+        Invoke("shakeStep8", 4.5f);
+        Invoke("shakeStep9", 5);
+        Invoke("shakeStep10", 5.5f);
+        Invoke("shakeStep11", 6);
+        Invoke("shakeStep12", 6.5f);
+        Invoke("shakeStep13", 7);
+        Invoke("shakeStep14", 7.5f);
+        Invoke("shakeStep15", 8);
     }
 
     public void OnPointerUp(PointerEventData eventdata)
@@ -561,84 +561,84 @@ public class ShakeDemo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
     /// Each stage adds a separate one-off shake on top of the held one rather than changing it.
     /// Stages therefore overlap while their fade-outs run.
     /// </summary>
-    void test1()
+    void shakeStep1()
     {
         magn = 1.4f;
         rough = 4;
         var shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut); shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test2()
+    void shakeStep2()
     {
         magn = 1.6f;
         rough = 5;
         var shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut); shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test3()
+    void shakeStep3()
     {
         magn = 1.7f;
         rough = 7;
         var shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut); shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test4()
+    void shakeStep4()
     {
         magn = 1.9f;
         rough = 8;
         var shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut); shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test5()
+    void shakeStep5()
     {
         magn = 2.1f;
         rough = 10;
         var shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut); shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test6()
+    void shakeStep6()
     {
         magn = 2.6f;
         rough = 11;
         var shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut); shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test7()
+    void shakeStep7()
     {
         magn = 3.1f;
         rough = 12;
         var shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut); shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test8()
+    void shakeStep8()
     {
         magn = 3.5f;
         rough = 13;
         var shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut); shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test9()
+    void shakeStep9()
     {
         magn = 3.9f;
         rough = 14;
         var shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut); shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test10()
+    void shakeStep10()
     {
         magn = 4;
         rough = 15;
         var shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut); shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test11()
+    void shakeStep11()
     {
         magn = 4.4f;
         rough = 15;
         var shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut); shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test12()
+    void shakeStep12()
     {
 
         magn = 4.9f;
@@ -646,21 +646,21 @@ public class ShakeDemo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         var shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut); shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test13()
+    void shakeStep13()
     {
         magn = 5;
         rough = 17;
         var shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut); shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test14()
+    void shakeStep14()
     {
         magn = 5.5f;
         rough = 18;
         var shakeInstance = CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut); shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test15()
+    void shakeStep15()
     {
         magn = 5.9f;
         rough = 20;

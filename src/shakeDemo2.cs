@@ -532,23 +532,23 @@ public class shakeDemo2 : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
          
         powerBtnSound.SetActive(true);
         // These calls escalate the shake in steps every half second from 0.5 s to 8 s, except for
-        // a one-second gap between test1 and test2. CancelInvoke on release drops whichever steps
-        // have not yet run.
-        Invoke("test1",0.5f);
-        Invoke("test2",1.5f);
-        Invoke("test3",2f);
-        Invoke("test4",2.5f);
-        Invoke("test5",3f);
-        Invoke("test6",3.5f);
-        Invoke("test7",4f);
-        Invoke("test8",4.5f);
-        Invoke("test9",5f);
-        Invoke("test10",5.5f);
-        Invoke("test11",6f);
-        Invoke("test12",6.5f);
-        Invoke("test13",7f);
-        Invoke("test14",7.5f);
-        Invoke("test15",8f);
+        // a one-second gap between shakeStep1 and shakeStep2. CancelInvoke on release drops
+        // whichever steps have not yet run.
+        Invoke("shakeStep1",0.5f);
+        Invoke("shakeStep2",1.5f);
+        Invoke("shakeStep3",2f);
+        Invoke("shakeStep4",2.5f);
+        Invoke("shakeStep5",3f);
+        Invoke("shakeStep6",3.5f);
+        Invoke("shakeStep7",4f);
+        Invoke("shakeStep8",4.5f);
+        Invoke("shakeStep9",5f);
+        Invoke("shakeStep10",5.5f);
+        Invoke("shakeStep11",6f);
+        Invoke("shakeStep12",6.5f);
+        Invoke("shakeStep13",7f);
+        Invoke("shakeStep14",7.5f);
+        Invoke("shakeStep15",8f);
         
     
         
@@ -631,8 +631,8 @@ public class shakeDemo2 : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
         
         main_cam_shaker.GetComponent<MotionBlur>().enabled = false;
         
-        // This cancels every pending Invoke on this component, which stops the remaining testN
-        // shake steps. It also cancels any whooshOff still waiting from an earlier release, so
+        // This cancels every pending Invoke on this component, which stops the remaining
+        // shakeStepN steps. It also cancels any whooshOff still waiting from an earlier release, so
         // whooshOff is scheduled again after this call.
         CancelInvoke();
         charging = false;
@@ -654,108 +654,108 @@ public class shakeDemo2 : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
     void whooshOff(){
         whooshSound.SetActive(false);
     }
-    void test1(){
+    void shakeStep1(){
         magn = 1.4f;
 		rough = 4f;
     // Each ShakeOnce adds a one-off shake on top of the sustained one. It uses fadeIn and fadeOut,
     // so overlapping steps blend together. Magnitude and roughness rise from 1.4/4 here to 5.9/20
-    // in test15.
+    // in shakeStep15.
     var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
 		shakeInstance.PositionInfluence = posInf;
 		shakeInstance.RotationInfluence = rotInf;
     }
-    void test2(){
+    void shakeStep2(){
         magn = 1.6f;
 		rough = 5f;
     var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
 		shakeInstance.PositionInfluence = posInf;
 		shakeInstance.RotationInfluence = rotInf;
     }    
-    void test3(){
+    void shakeStep3(){
         magn = 1.7f;
 		rough = 7f;
     var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
 		shakeInstance.PositionInfluence = posInf;
 		shakeInstance.RotationInfluence = rotInf;
     }    
-    void test4(){
+    void shakeStep4(){
         magn = 1.9f;
 		rough = 8f;
     var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
 		shakeInstance.PositionInfluence = posInf;
 		shakeInstance.RotationInfluence = rotInf;
     }
-    void test5(){
+    void shakeStep5(){
         magn = 2.1f;
 		rough = 10f;
     var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
 		shakeInstance.PositionInfluence = posInf;
 		shakeInstance.RotationInfluence = rotInf;
     }
-    void test6(){
+    void shakeStep6(){
         magn = 2.6f;
 		rough = 11f;
     var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
 		shakeInstance.PositionInfluence = posInf;
 		shakeInstance.RotationInfluence = rotInf;
     }
-    void test7(){
+    void shakeStep7(){
         magn = 3.1f;
 		rough = 12f;
     var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
 		shakeInstance.PositionInfluence = posInf;
 		shakeInstance.RotationInfluence = rotInf;
     }
-    void test8(){
+    void shakeStep8(){
         magn = 3.5f;
 		rough = 13f;
     var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
 		shakeInstance.PositionInfluence = posInf;
 		shakeInstance.RotationInfluence = rotInf;
     }
-    void test9(){
+    void shakeStep9(){
         magn = 3.9f;
 		rough = 14f;
     var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
 		shakeInstance.PositionInfluence = posInf;
 		shakeInstance.RotationInfluence = rotInf;
     }
-    void test10(){
+    void shakeStep10(){
         magn = 4f;
 		rough = 15f;
     var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
 		shakeInstance.PositionInfluence = posInf;
 		shakeInstance.RotationInfluence = rotInf;
     }
-    void test11(){
+    void shakeStep11(){
         magn = 4.4f;
 		rough = 15f;
     var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
 		shakeInstance.PositionInfluence = posInf;
 		shakeInstance.RotationInfluence = rotInf;
     }
-    void test12(){
+    void shakeStep12(){
         magn = 4.9f;
 		rough = 16f;
     var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
 		shakeInstance.PositionInfluence = posInf;
 		shakeInstance.RotationInfluence = rotInf;
     }
-    void test13(){
+    void shakeStep13(){
         magn = 5f;
 		rough = 17f;
     var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
 		shakeInstance.PositionInfluence = posInf;
 		shakeInstance.RotationInfluence = rotInf;
     }
-    void test14(){
+    void shakeStep14(){
         magn = 5.5f;
 		rough = 18f;
     var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);
 		shakeInstance.PositionInfluence = posInf;
 		shakeInstance.RotationInfluence = rotInf;
     }
-    void test15(){
+    void shakeStep15(){
         magn = 5.9f;
 		rough = 20f;
     var shakeInstance = EZCameraShake.CameraShaker.Instance.ShakeOnce(magn, rough, fadeIn, fadeOut);

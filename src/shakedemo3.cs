@@ -575,21 +575,21 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 
         // The one-off shakes get stronger every half second from 0.5 to 8 seconds of holding, with
         // no step at 1 second; releasing cancels whatever is still pending.
-        Invoke("test1", 0.5f);
-        Invoke("test2", 1.5f);
-        Invoke("test3", 2f);
-        Invoke("test4", 2.5f);
-        Invoke("test5", 3f);
-        Invoke("test6", 3.5f);
-        Invoke("test7", 4f);
-        Invoke("test8", 4.5f);
-        Invoke("test9", 5f);
-        Invoke("test10", 5.5f);
-        Invoke("test11", 6f);
-        Invoke("test12", 6.5f);
-        Invoke("test13", 7f);
-        Invoke("test14", 7.5f);
-        Invoke("test15", 8f);
+        Invoke("shakeStep1", 0.5f);
+        Invoke("shakeStep2", 1.5f);
+        Invoke("shakeStep3", 2f);
+        Invoke("shakeStep4", 2.5f);
+        Invoke("shakeStep5", 3f);
+        Invoke("shakeStep6", 3.5f);
+        Invoke("shakeStep7", 4f);
+        Invoke("shakeStep8", 4.5f);
+        Invoke("shakeStep9", 5f);
+        Invoke("shakeStep10", 5.5f);
+        Invoke("shakeStep11", 6f);
+        Invoke("shakeStep12", 6.5f);
+        Invoke("shakeStep13", 7f);
+        Invoke("shakeStep14", 7.5f);
+        Invoke("shakeStep15", 8f);
 
     }
 
@@ -727,7 +727,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
     /// Each step sets magn and rough and fires a one-off shake, which fades in over fadeIn and out
     /// over fadeOut, on top of the sustained shake.
     /// </summary>
-    void test1()
+    void shakeStep1()
     {
         magn = 1.4f;
         rough = 4;
@@ -737,7 +737,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test2()
+    void shakeStep2()
     {
         magn = 1.6f;
         rough = 5;
@@ -745,7 +745,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test3()
+    void shakeStep3()
     {
         magn = 1.7f;
         rough = 7;
@@ -753,7 +753,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test4()
+    void shakeStep4()
     {
         magn = 1.9f;
         rough = 8;
@@ -761,7 +761,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test5()
+    void shakeStep5()
     {
         magn = 2.1f;
         rough = 10;
@@ -769,7 +769,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test6()
+    void shakeStep6()
     {
         magn = 2.6f;
         rough = 11;
@@ -777,7 +777,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test7()
+    void shakeStep7()
     {
         magn = 3.1f;
         rough = 12;
@@ -785,7 +785,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test8()
+    void shakeStep8()
     {
         magn = 3.5f;
         rough = 13;
@@ -793,7 +793,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test9()
+    void shakeStep9()
     {
         magn = 3.9f;
         rough = 14;
@@ -801,7 +801,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test10()
+    void shakeStep10()
     {
         magn = 4;
         rough = 15;
@@ -809,7 +809,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test11()
+    void shakeStep11()
     {
         magn = 4.4f;
         rough = 15;
@@ -817,7 +817,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test12()
+    void shakeStep12()
     {
         magn = 4.9f;
         rough = 16;
@@ -825,7 +825,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test13()
+    void shakeStep13()
     {
         magn = 5f;
         rough = 17;
@@ -833,7 +833,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test14()
+    void shakeStep14()
     {
         magn = 5.5f;
         rough = 18;
@@ -841,7 +841,7 @@ public class shakedemo3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         shakeInstance.PositionInfluence = posInf;
         shakeInstance.RotationInfluence = rotInf;
     }
-    void test15()
+    void shakeStep15()
     {
         magn = 5.9f;
         rough = 20;
